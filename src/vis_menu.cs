@@ -144,14 +144,14 @@ namespace CreazioneOfferta
                             sb.AppendLine("</td>");
                             sb.AppendLine("</tr>");
                             // Blank spacer row between meals.
-                            sb.AppendLine("<tr><td colspan='6' style'height:40px;border-left:none;border-right:none'>&#160;</td></tr>");
+                            sb.AppendLine("<tr><td colspan='6' style='height:40px;border-left:none;border-right:none'>&#160;</td></tr>");
                         }
                     }
                 }
                 }
                 // This sits outside the match check, so a spacer row is added for every menu
                 // element, including skipped ones.
-                sb.AppendLine("<tr><td colspan='6' style'height:60px;border-left:none;border-right:none'>&#160;</td></tr>");
+                sb.AppendLine("<tr><td colspan='6' style='height:60px;border-left:none;border-right:none'>&#160;</td></tr>");
             }
 
             sb.AppendLine("</table>");

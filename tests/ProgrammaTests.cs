@@ -264,7 +264,7 @@ namespace CreazioneOfferta.Tests
             vis_menu v = Application.OpenForms.OfType<vis_menu>().Single();
             string p = ultimaPagina("Estrazione_menu_");
             Assert.Equal("Visualizzazione menu' mensa della facoltà di Ingegneria", v.Text);
-            foreach (string atteso in new[] { "Menu' Invernale", "Prima Settimana", "MERCOLEDI<br/>Pranzo", "P01&#160;</td><td class='campoDettaglio'>Pasta &amp; ceci", "D01", "Crostata" })
+            foreach (string atteso in new[] { "Menu' Invernale", "Prima Settimana", "MERCOLEDI<br/>Pranzo", "P01&#160;</td><td class='campoDettaglio'>Pasta &amp; ceci", "D01", "Crostata", "style='height:40px;", "style='height:60px;" })
             {
                 Assert.Contains(atteso, p);
             }
