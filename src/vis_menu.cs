@@ -47,14 +47,14 @@ namespace CreazioneOfferta
             sb.Append("<table width='100%' border='1' style='border:solid silver 1px;border-collapse: collapse;'>");
             // The document must have a struttura element with a nomeMensa attribute. If either is
             // missing, this line throws NullReferenceException before any page is written.
-            string nomeMensa = xdoc.SelectSingleNode("//struttura").Attributes["nomeMensa"].Value.ToString();
+            string nomeMensa = xdoc.SelectSingleNode("//struttura").Attributes["nomeMensa"].Value;
             this.Text = "Visualizzazione menu' mensa della facoltà di " + nomeMensa;
             // The // path finds menu elements at any depth, so every menu in the document is
             // checked.
             XmlNodeList nodi = xdoc.SelectNodes("//menu");
             foreach (XmlNode singoloMenu in nodi)
             {
-                string nomeMenu = singoloMenu.Attributes["descrizioneMenu"].Value.ToString();
+                string nomeMenu = singoloMenu.Attributes["descrizioneMenu"].Value;
                 // More than one menu can match, and each match is rendered in turn. If none match,
                 // the page holds only spacer rows.
                 if(nomeMenu.Trim().ToUpper().Equals(tipoMenuDaVisualizzare.Trim().ToUpper()))
@@ -66,16 +66,16 @@ namespace CreazioneOfferta
                 {
                     // The nomeSettimana, nomeGiorno and nomePasto attributes are required in the
                     // same way; a missing one throws.
-                    string nomeSettimana = singolaSettimana.Attributes["nomeSettimana"].Value.ToString();
+                    string nomeSettimana = singolaSettimana.Attributes["nomeSettimana"].Value;
                     sb.AppendLine("<tr><td colspan='6' class='testata2'>" + getHtml(nomeSettimana) + " Settimana" + "</td></tr>");
                     XmlNodeList giorni = singolaSettimana.SelectNodes("giorni/giorno");
                     foreach (XmlNode singoloGiorno in giorni)
                     {
-                        string nomeGiorno = singoloGiorno.Attributes["nomeGiorno"].Value.ToString();
+                        string nomeGiorno = singoloGiorno.Attributes["nomeGiorno"].Value;
                         XmlNodeList pasti = singoloGiorno.SelectNodes("pasti/pasto");
                         foreach (XmlNode singoloPasto in pasti)
                         {
-                            string nomePasto = singoloPasto.Attributes["nomePasto"].Value.ToString();
+                            string nomePasto = singoloPasto.Attributes["nomePasto"].Value;
                             // The output of getNomeIntero is not encoded because it only returns
                             // fixed day names or an empty string. An unknown day abbreviation
                             // leaves just the meal name in the cell.
@@ -101,7 +101,7 @@ namespace CreazioneOfferta
                                 // Each ricetta needs codiceRicetta and descrizioneRicetta
                                 // attributes, or this line throws. The trailing non-breaking space
                                 // keeps empty cells from collapsing.
-                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r1.Attributes["codiceRicetta"].Value.ToString()) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r1.Attributes["descrizioneRicetta"].Value.ToString()) + "&#160;</td></tr>");
+                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r1.Attributes["codiceRicetta"].Value) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r1.Attributes["descrizioneRicetta"].Value) + "&#160;</td></tr>");
                             }
                             sb.AppendLine("</table>");
                             sb.AppendLine("</td>");
@@ -111,7 +111,7 @@ namespace CreazioneOfferta
                             foreach (XmlNode r2 in nodoRicetta_SECONDI)
                             {
 
-                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r2.Attributes["codiceRicetta"].Value.ToString()) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r2.Attributes["descrizioneRicetta"].Value.ToString()) + "&#160;</td></tr>");
+                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r2.Attributes["codiceRicetta"].Value) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r2.Attributes["descrizioneRicetta"].Value) + "&#160;</td></tr>");
                             }
                             sb.AppendLine("</table>");
                             sb.AppendLine("</td>");
@@ -120,7 +120,7 @@ namespace CreazioneOfferta
                             sb.AppendLine("<tr><td class='testata5'>Codice</td><td class='testata5'>Ricetta</td></tr>");
                             foreach (XmlNode r3 in nodoRicetta_CONTORNI)
                             {
-                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r3.Attributes["codiceRicetta"].Value.ToString()) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r3.Attributes["descrizioneRicetta"].Value.ToString()) + "&#160;</td></tr>");
+                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r3.Attributes["codiceRicetta"].Value) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r3.Attributes["descrizioneRicetta"].Value) + "&#160;</td></tr>");
                             }
                             sb.AppendLine("</table>");
                             sb.AppendLine("</td>");
@@ -129,7 +129,7 @@ namespace CreazioneOfferta
                             sb.AppendLine("<tr><td class='testata5'>Codice</td><td class='testata5'>Ricetta</td></tr>");
                             foreach (XmlNode r4 in nodoRicetta_FRUTTA)
                             {
-                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r4.Attributes["codiceRicetta"].Value.ToString()) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r4.Attributes["descrizioneRicetta"].Value.ToString()) + "&#160;</td></tr>");
+                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r4.Attributes["codiceRicetta"].Value) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r4.Attributes["descrizioneRicetta"].Value) + "&#160;</td></tr>");
                             }
                             sb.AppendLine("</table>");
                             sb.AppendLine("</td>");
@@ -138,7 +138,7 @@ namespace CreazioneOfferta
                             sb.AppendLine("<tr><td class='testata5'>Codice</td><td class='testata5'>Ricetta</td></tr>");
                             foreach (XmlNode r5 in nodoRicetta_DESSERT)
                             {
-                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r5.Attributes["codiceRicetta"].Value.ToString()) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r5.Attributes["descrizioneRicetta"].Value.ToString()) + "&#160;</td></tr>");
+                                sb.AppendLine("<tr><td class='campoDettaglio2'>" + getHtml(r5.Attributes["codiceRicetta"].Value) + "&#160;</td><td class='campoDettaglio'>" + getHtml(r5.Attributes["descrizioneRicetta"].Value) + "&#160;</td></tr>");
                             }
                             sb.AppendLine("</table>");
                             sb.AppendLine("</td>");
@@ -189,9 +189,7 @@ namespace CreazioneOfferta
 
         private string getHtml(string ingresso)
         {
-            string ritorno = "";
-            ritorno = System.Net.WebUtility.HtmlEncode(ingresso);
-            return ritorno;
+            return System.Net.WebUtility.HtmlEncode(ingresso);
         }
 
         /// <summary>

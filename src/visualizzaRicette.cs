@@ -145,9 +145,7 @@ namespace CreazioneOfferta
         /// </summary>
         private string getHtml(string ingresso)
         {
-           string ritorno= "";
-           ritorno= System.Net.WebUtility.HtmlEncode(ingresso);
-           return ritorno;
+           return System.Net.WebUtility.HtmlEncode(ingresso);
         }
 
  
