@@ -69,7 +69,7 @@ namespace CreazioneOfferta
         {
             if (!elencoMenu.Text.Equals(""))
             {
-                new vis_menu(Form1.XMENU, elencoMenu.Text).Show();
+                new vis_menu(XMENU, elencoMenu.Text).Show();
             }
         }
     }

@@ -17,8 +17,7 @@ namespace CreazioneOfferta
             ElencoIngredienti = new List<ingrediente>();
             // The leading ';' makes the first entry an empty string, so index 0 of the category
             // combo means "no category". The other five entries follow it.
-            string t= ";PRIMO;SECONDO;CONTORNO;FRUTTA;DESSERT";
-            categoriaRicetta = (t).Split(';');
+            categoriaRicetta = ";PRIMO;SECONDO;CONTORNO;FRUTTA;DESSERT".Split(';');
             idRicetta = "";
             InitializeComponent();
 
@@ -26,9 +25,7 @@ namespace CreazioneOfferta
         public frmInsModRicette(string idricetta)
         {
             ElencoIngredienti = new List<ingrediente>();
-            string t = ";PRIMO;SECONDO;CONTORNO;FRUTTA;DESSERT";
-            categoriaRicetta = (t).Split(';');
-            idRicetta = "";
+            categoriaRicetta = ";PRIMO;SECONDO;CONTORNO;FRUTTA;DESSERT".Split(';');
             idRicetta = idricetta;
             
             InitializeComponent();
@@ -70,9 +67,7 @@ namespace CreazioneOfferta
 
         string VXdb(string valIn)
         {
-            string v = "";                       
-            v = valIn.Replace("'","''");
-            return v;
+            return valIn.Replace("'","''");
 
         }
         void caricaTabellaIngredienti() {
@@ -338,8 +333,7 @@ namespace CreazioneOfferta
             // The new recipe's id is taken as the highest id in Ricette. It is stored in idRicetta
             // before the ingredients are saved, because they are linked to that id.
             DataSet ds = new accesso_ai_dati().EseguiComandoSQL("select max(id) from Ricette");
-            string maxriga = ds.Tables[0].Rows[0][0].ToString();
-            idRicetta = maxriga;
+            idRicetta = ds.Tables[0].Rows[0][0].ToString();
             inserisciIngreditenti();
 
 
@@ -445,8 +439,7 @@ namespace CreazioneOfferta
             // A recipe counts as used if any ricetta node in the menu XML held by Form1.XMENU has
             // a matching idRicetta attribute.
             System.Xml.XmlNodeList ndl = Form1.XMENU.SelectNodes("//ricette/ricetta[@idRicetta='" + idRicetta + "']");
-            int i = ndl.Count;
-            if (i == 0) { esito = false; } else { esito = true; }
+            if (ndl.Count == 0) { esito = false; } else { esito = true; }
             return esito;
         }
 
@@ -486,8 +479,6 @@ namespace CreazioneOfferta
         {
             // This runs on every category change and also once from Load. It decides which
             // classification combos are shown and therefore which of them formValido requires.
-            string t = t1.Text;
-
             // With no category, both combos are emptied. A leftover classification from the
             // previous category cannot be saved.
             if(t1.Text.Trim().Equals("")){
